@@ -34,10 +34,10 @@ public class BubbleSpawner : MonoBehaviour
     }
     void SpawnBubble(GameObject bubble)
     {
-        float RandomX = Random.Range(-8.5f, 8.5f);
+        float randomX = Random.Range(-8.5f, 8.5f);
         // Spawns at y -8 with x anywhere from -8.5 to 8.5.
-        Vector2 transform = new Vector2 (RandomX , -8);
-        GameObject inst= Instantiate(bubble, transform, Quaternion.identity);
+        Vector2 position = new Vector2 (randomX , -8);
+        GameObject inst= Instantiate(bubble, position, Quaternion.identity);
     }
     private void MoreBubbles()
     {

@@ -37,7 +37,7 @@ public class BubbleSpawner : MonoBehaviour
         float randomX = Random.Range(-8.5f, 8.5f);
         // Spawns at y -8 with x anywhere from -8.5 to 8.5.
         Vector2 position = new Vector2 (randomX , -8);
-        GameObject inst= Instantiate(bubble, position, Quaternion.identity);
+        Instantiate(bubble, position, Quaternion.identity);
     }
     private void MoreBubbles()
     {
